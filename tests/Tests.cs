@@ -59,13 +59,13 @@ public class Tests
 	{
 		Start (0);
 		PlayerPrefs.SetInt ("isCycle2Purchased", 1);
-		Assert.Equal ("0|Cycle 1|Slow|Price  :   Free |Play|1000", Shows ());
-		foreach (var (button, shows) in new[] {
-			("Next", "0|Cycle 2|Moderate|Price:1000 |Buy|0100"), ("ChangeBike", "0|Cycle 3|Fast|Price:3000 |Play|0010"),
-			("Next", "0|Cycle 4|Faster|Price:5000 |Buy|0001"), ("ChangeBike", "0|Cycle 1|Slow|Price  :   Free |Play|1000"),
-			("Previous", "0|Cycle 4|Faster|Price:5000 |Buy|0001"), ("ChangeBikePre", "0|Cycle 3|Fast|Price:3000 |Play|0010") }) {
+		string[] cycles = { "0|Cycle 1|Slow|Price  :   Free |Play|1000", "0|Cycle 2|Moderate|Price:1000 |Buy|0100",
+			"0|Cycle 3|Fast|Price:3000 |Play|0010", "0|Cycle 4|Faster|Price:5000 |Buy|0001" };
+		Assert.Equal (cycles [0], Shows ());
+		foreach (var (button, cycle) in new[] { ("Next", 1), ("Next", 2), ("Next", 3), ("Next", 0), ("ChangeBike", 1),
+			("ChangeBike", 2), ("ChangeBike", 3), ("ChangeBike", 0), ("Previous", 3), ("ChangeBikePre", 2) }) {
 			Press (button);
-			Assert.Equal (shows, Shows ());
+			Assert.Equal (cycles [cycle], Shows ());
 		}
 	}
 
