@@ -49,16 +49,22 @@ public static class Program
 		return bikes;
 	}
 
+	// A button on the purchase popup while it shows, else one on the bike screen.
+	public static void Press (BikeSelectionScript bikes, string button)
+	{
+		buyPopUP popup = bikes.buyPopUpSuccess.GetComponent<buyPopUP> ();
+		if (popup.gameObject.activeSelf)
+			popup.BtnController (button);
+		else
+			bikes.BtnController (button);
+	}
+
 	static void Main ()
 	{
 		BikeSelectionScript bikes = BuildScene ();
-		buyPopUP popup = bikes.buyPopUpSuccess.GetComponent<buyPopUP> ();
 		// The first pass presses nothing and shows the start.
 		for (string line = ""; line != null; line = Console.ReadLine ()) {
-			if (popup.gameObject.activeSelf)
-				popup.BtnController (line.Trim ());
-			else
-				bikes.BtnController (line.Trim ());
+			Press (bikes, line.Trim ());
 			GameObject.PlayFrames (1.2f);
 			Console.WriteLine ("shows: " + string.Join (" ", scene.Where (g => g.activeSelf).Select (g => g.name))
 				+ " | " + bikes.headingText.text + " | " + bikes.infoText.text + " | " + bikes.BIKEPriceDisplayText.text + " | coins " + bikes.totalScore.text);

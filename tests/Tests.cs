@@ -18,15 +18,11 @@ public class Tests
 		halfSecondLater = Press ("", 0.6f);
 	}
 
-	// Routes the button as the start does, plays the frames and returns what was printed.
+	// Presses the button as the start does, plays the frames and returns what was printed.
 	static string Press (string button, float seconds = 0.1f)
 	{
 		int mark = output.ToString ().Length;
-		buyPopUP popup = bikes.buyPopUpSuccess.GetComponent<buyPopUP> ();
-		if (popup.gameObject.activeSelf)
-			popup.BtnController (button);
-		else
-			bikes.BtnController (button);
+		Program.Press (bikes, button);
 		GameObject.PlayFrames (seconds);
 		return output.ToString ().Substring (mark);
 	}
@@ -99,7 +95,7 @@ public class Tests
 		Assert.Equal ("", Press ("Play", 0.9f));
 		Assert.Equal ("AdMob: interstitial shown\nAdMob: interstitial loaded\n", Press ("", 0.2f));
 		Assert.True (bikes.levelSelection.activeSelf && !bikes.gameObject.activeSelf && !bikes.selectionbikes.activeSelf);
-		bikes.BikeSelection.SetActive (true);
+		bikes.BikeSelection.SetActive (true); // back to the screen for the other tests
 	}
 
 	[Fact]
@@ -113,6 +109,7 @@ public class Tests
 		Press ("Next");
 		Press ("BackBike");
 		Assert.True (bikes.PlayerSelection.activeSelf && !bikes.gameObject.activeSelf);
+		// No frame from here on: OnEnable alone sets the buttons.
 		PlayerPrefs.SetInt ("isCycle1Purchased", 1);
 		bikes.BtnController ("PlayToBike");
 		Assert.True (!bikes.PlayerSelection.activeSelf && bikes.playButton.activeSelf && !bikes.buyButton.activeSelf);
