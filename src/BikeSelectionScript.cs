@@ -64,7 +64,6 @@ public class BikeSelectionScript : MonoBehaviour {
 		}
 
 	}
-	static Dictionary<string,int>df;
 
 	/// <summary>
 	/// Runs every frame, so a purchase finished in the popup swaps Buy for Play without
