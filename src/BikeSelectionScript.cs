@@ -220,9 +220,6 @@ public class BikeSelectionScript : MonoBehaviour {
 		{
 			BycycleIndex = 0;
 		}
-		for(int i=0; i<= BIKEMeshObjs.Length - 1; i++)
-		{
-		}
 		BIKEMeshObjs[BycycleIndex].SetActive(true);
 
 		
@@ -234,9 +231,6 @@ public class BikeSelectionScript : MonoBehaviour {
 		if(BycycleIndex > BIKEMeshObjs.Length - 1)
 		{
 			BycycleIndex = 0;
-		}
-		for(int i=0; i<= BIKEMeshObjs.Length - 1; i++)
-		{
 		}
 		BIKEMeshObjs[BycycleIndex].SetActive(true);
 
@@ -250,9 +244,6 @@ public class BikeSelectionScript : MonoBehaviour {
 		if(BycycleIndex < 0)
 		{
 			BycycleIndex = BIKEMeshObjs.Length - 1;
-		}
-		for(int i=0; i<= BIKEMeshObjs.Length - 1; i++)
-		{
 		}
 		BIKEMeshObjs[BycycleIndex].SetActive(true);
 
