@@ -127,7 +127,7 @@ public class BikeSelectionScript : MonoBehaviour {
 
 		case "ChangeBike":
 
-			ChangeShirtFun();
+			ChangeBike();
 
 
 			break;
@@ -225,7 +225,7 @@ public class BikeSelectionScript : MonoBehaviour {
 		
 		showBIKEINFO(); 
 	}
-	void ChangeShirtFun()
+	void ChangeBike()
 	{
 		BycycleIndex ++;
 		if(BycycleIndex > BIKEMeshObjs.Length - 1)
